@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class boundary : MonoBehaviour {
+
+	void OnTriggerExit(Collider other)
+	{
+		Destroy(other.gameObject);
+	}
+
+}
