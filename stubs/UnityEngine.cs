@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: the members that src/ calls, with plain behaviour, and Unity's player loop.
+// Stands in for the Unity engine: what src/ calls, and Unity's player loop.
 using System.Reflection;
 
 namespace UnityEngine
@@ -15,10 +15,7 @@ namespace UnityEngine
 		}
 	}
 
-	public record struct Vector2(float x, float y)
-	{
-		public static implicit operator Vector3(Vector2 v) => new(v.x, v.y, 0);
-	}
+	public record struct Vector2(float x, float y) { public static implicit operator Vector3(Vector2 v) => new(v.x, v.y, 0); }
 
 	public record struct Quaternion(float z)
 	{
@@ -36,24 +33,15 @@ namespace UnityEngine
 		public static float Atan2(float y, float x) => MathF.Atan2(y, x);
 	}
 
-	public static class Random
-	{
-		static readonly System.Random r = new();
-		public static int Range(int min, int max) => r.Next(min, max);
-	}
-
-	public static class Time
-	{
-		public static float time, deltaTime = 0.02f;
-	}
-
+	public static class Random { public static int Range(int min, int max) => System.Random.Shared.Next(min, max); }
+	public static class Time { public static float time, deltaTime = 0.02f; }
 	public enum KeyCode { Escape }
 
 	public static class Input
 	{
 		public static Dictionary<string, float> axes = new();
 		public static HashSet<string> down = new();
-		public static Vector3 mousePosition;
+		public static Vector3 mousePosition => new(GetAxis("mouseX"), GetAxis("mouseY"), 0);
 		public static float GetAxis(string name) => axes.GetValueOrDefault(name);
 		public static bool GetButtonDown(string name) => down.Contains(name);
 		public static bool GetKeyDown(KeyCode key) => down.Contains(key + "");
@@ -72,14 +60,12 @@ namespace UnityEngine
 		public Component[] parts;
 		public Vector3 position, localScale;
 		public Quaternion rotation;
-
 		public GameObject(string tag, params Component[] parts)
 		{
 			this.tag = tag;
 			this.parts = parts;
 			foreach (var c in parts) c.gameObject = this;
 		}
-
 		public GameObject transform => this;
 		public Vector3 up => rotation * new Vector3(0, 1, 0);
 		public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);
@@ -98,9 +84,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
-		public bool started;
 		public static void Destroy(GameObject obj) => PlayerLoop.scene.Remove(obj);
-
 		public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
 		{
 			var o = new GameObject(original.tag, original.parts.Select(c => c.Clone()).ToArray())
@@ -129,28 +113,23 @@ namespace UnityEngine
 	public static class PlayerLoop
 	{
 		public static List<GameObject> scene = new();
-
-		static void Send(GameObject o, string message, object arg = null)
+		static HashSet<MonoBehaviour> started = new();
+		static void Send(GameObject o, string message, params object[] args)
 		{
 			foreach (var c in o.parts.OfType<MonoBehaviour>())
-				if (o.activeSelf && scene.Contains(o) && (message != "Start" || !c.started && (c.started = true)))
-					c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(c, arg == null ? null : new[] { arg });
+				if (o.activeSelf && scene.Contains(o) && (message != "Start" || started.Add(c)))
+					c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(c, args);
 		}
-
-		static void SendAll(string message)
-		{
-			foreach (var o in scene.ToList()) Send(o, message);
-		}
-
 		public static void Frame()
 		{
+			void SendAll(string message) { foreach (var o in scene.ToList()) Send(o, message); }
 			Time.time += Time.deltaTime;
 			SendAll("Start");
 			SendAll("FixedUpdate");
-			foreach (var b in scene.ToList().Select(o => o.GetComponent<Rigidbody>()).Where(b => b != null))
+			foreach (var b in scene.ToList().SelectMany(o => o.parts.OfType<Rigidbody>()))
 			{
 				b.transform.position += b.velocity * Time.deltaTime;
-				foreach (var k in scene.ToList().Select(o => o.GetComponent<Collider>()).Where(k => k != null && k.gameObject != b.gameObject))
+				foreach (var k in scene.ToList().SelectMany(o => o.parts.OfType<Collider>()).Where(k => k.gameObject != b.gameObject))
 				{
 					var d = b.transform.position + k.transform.position * -1;
 					if ((MathF.Abs(d.x) <= k.size / 2 && MathF.Abs(d.y) <= k.size / 2) != k.isTrigger)
@@ -168,20 +147,11 @@ namespace UnityEngine.SceneManagement
 	public static class SceneManager
 	{
 		public static List<Action> scenes = new();
-
-		public static void LoadScene(int sceneBuildIndex)
-		{
-			PlayerLoop.scene.Clear();
-			scenes[sceneBuildIndex]();
-		}
+		public static void LoadScene(int sceneBuildIndex) { PlayerLoop.scene.Clear(); scenes[sceneBuildIndex](); }
 	}
 }
 
 namespace UnityEngine.UI
 {
-	public class Slider
-	{
-		float v;
-		public float value { get => v; set => v = Math.Clamp(value, 0, 1); }
-	}
+	public class Slider { public float value { get; set => field = Math.Clamp(value, 0, 1); } }
 }
