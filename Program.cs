@@ -1,4 +1,4 @@
-// The start, in the Unity player's place: builds the scene in code and plays it, a frame a line.
+// The start in the Unity player's place: builds the scene, plays a frame a line.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

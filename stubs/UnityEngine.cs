@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: what src/ calls, and Unity's player loop.
+// Stand-in for the Unity engine and its player loop.
 using System.Reflection;
 
 namespace UnityEngine
