@@ -4,7 +4,7 @@ using UnityEngine;
 public class enemySpawn : MonoBehaviour {
 
 
-	private float next7;
+	private float nextEnemy;
 
 	public GameObject enemy;
 
@@ -16,12 +16,12 @@ public class enemySpawn : MonoBehaviour {
 	
 	void Update () 
 	{
-		if (Time.time > next7) 
+		if (Time.time > nextEnemy) 
 		{
 			transform.position = new Vector2 (UnityEngine.Random.Range (-10, 10), UnityEngine.Random.Range (-10, 10));
 
 			Instantiate (enemy, transform.position, transform.rotation) ;
-			next7 = Time.time + UnityEngine.Random.Range (1, 5);
+			nextEnemy = Time.time + UnityEngine.Random.Range (1, 5);
 
 		}
 
