@@ -45,7 +45,7 @@ public class playerShoot : MonoBehaviour {
 		x2 = Camera.main.ScreenToViewportPoint (Input.mousePosition).x;
 		y2 = Camera.main.ScreenToViewportPoint (Input.mousePosition).y;
 
-		angle = Mathf.Atan2 (y2 - y1, x2 - x1) * 57.29578f;
+		angle = Mathf.Atan2 (y2 - y1, x2 - x1) * Mathf.Rad2Deg;
 		transform.rotation = Quaternion.Euler (0, 0, angle - 90);
 	}
 }

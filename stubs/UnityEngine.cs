@@ -31,6 +31,7 @@ namespace UnityEngine
 	{
 		public static float Clamp(float v, float min, float max) => Math.Clamp(v, min, max);
 		public static float Atan2(float y, float x) => MathF.Atan2(y, x);
+		public const float Rad2Deg = 57.29578f;
 	}
 
 	public static class Random { public static int Range(int min, int max) => System.Random.Shared.Next(min, max); }
