@@ -12,7 +12,7 @@ public class spawnClouds : MonoBehaviour {
 	{
 		if (Time.time > nextCloud) {
 			transform.position = new Vector2 (transform.position.x, UnityEngine.Random.Range (-5, 5));
-			cloud.transform.localScale = (new Vector2 (UnityEngine.Random.Range (5, 15), UnityEngine.Random.Range (3, 7)));
+			cloud.transform.localScale = new Vector2 (UnityEngine.Random.Range (5, 15), UnityEngine.Random.Range (3, 7));
 			Instantiate (cloud, transform.position, transform.rotation) ;
 			nextCloud = Time.time + UnityEngine.Random.Range (1, 5);
 		}
