@@ -22,7 +22,7 @@ namespace UnityEngine
 		public static Quaternion Euler(float x, float y, float z) => new(z);
 		public static Vector3 operator *(Quaternion q, Vector3 v)
 		{
-			var (s, c) = MathF.SinCos(q.z * MathF.PI / 180);
+			var (s, c) = MathF.SinCos(q.z / Mathf.Rad2Deg);
 			return new(v.x * c - v.y * s, v.x * s + v.y * c, v.z);
 		}
 	}
